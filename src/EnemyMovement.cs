@@ -1,0 +1,28 @@
+using UnityEngine;
+
+
+public class EnemyMovement : MonoBehaviour
+{
+    private Transform player;
+    public float speed;
+    public float turnspeed;
+
+    public bool starting = true;
+
+    void Start()
+    {
+        
+    }
+    void Update()
+    {
+        // The player is looked up by name every frame; if no "Player" object exists, this throws.
+        player = GameObject.Find("Player").transform;
+       
+            transform.position = Vector3.MoveTowards(transform.position, GameObject.Find("Player").transform.position, speed * Time.deltaTime);
+            transform.LookAt(player);
+            // The -90 turn lines the model's local x axis up with the player, matching the
+            // x-forward movement used elsewhere.
+            transform.Rotate(0, -90, 0);
+    
+    }
+}
