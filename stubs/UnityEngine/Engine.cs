@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        internal static readonly List<GameObject> scene = new List<GameObject>();
+        public static readonly List<GameObject> scene = new List<GameObject>();
         static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
         static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 
