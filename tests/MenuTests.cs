@@ -3,20 +3,16 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-public class MenuTests
+public class MenuTests : SceneTest
 {
-    public MenuTests() => Engine.NewScene();
-
     [Fact]
     public void StartShowsTheMapsAndEachButtonAsksForItsScene()
     {
-        var menu = new GameObject("Menu").AddComponent<StartGame>();
-        menu.StartButton = new GameObject("Start").AddComponent<Button>();
-        menu.Map1Button = new GameObject("Map 1").AddComponent<Button>();
-        menu.Map2Button = new GameObject("Map 2").AddComponent<Button>();
-        menu.Tutorial = new GameObject("Tutorial").AddComponent<Button>();
+        var menu = Make<StartGame>("Menu");
+        menu.StartButton = Make<Button>("Start");
+        menu.Map1Button = Make<Button>("Map 1");
+        menu.Map2Button = Make<Button>("Map 2");
+        menu.Tutorial = Make<Button>("Tutorial");
         menu.anim = menu.gameObject.AddComponent<Animator>();
 
         Engine.Step(0.02f);
@@ -27,7 +23,35 @@ public class MenuTests
         Assert.True(menu.Map1Button.gameObject.activeSelf && menu.Map2Button.gameObject.activeSelf && menu.Tutorial.gameObject.activeSelf);
         Assert.False(menu.StartButton.gameObject.activeSelf);
 
+        menu.Map1Button.onClick.Invoke();
+        Assert.Equal(1, SceneManager.requested);
         menu.Map2Button.onClick.Invoke();
+        Assert.Equal(2, SceneManager.requested);
+        menu.Tutorial.onClick.Invoke();
+        Assert.Equal(3, SceneManager.requested);
+    }
+
+    [Fact]
+    public void ResetButtonsRestartTheirMapAndTheLevelSwitchGoesToTheMenu()
+    {
+        var map1 = Make<Reset>("Reset");
+        (map1.died, map1.reset, map1.SwitchLevel) = (Make<Button>("Died"), Make<Button>("Reset"), Make<Button>("Switch"));
+        var map2 = Make<ResetMap2>("Reset");
+        (map2.died, map2.reset, map2.SwitchLevel) = (Make<Button>("Died"), Make<Button>("Reset"), Make<Button>("Switch"));
+        Engine.Step(0.02f);
+
+        map1.died.onClick.Invoke();
+        Assert.Equal("MainScene", SceneManager.requested);
+        map1.SwitchLevel.onClick.Invoke();
+        Assert.Equal(0, SceneManager.requested);
+        map1.reset.onClick.Invoke();
+        Assert.Equal("MainScene", SceneManager.requested);
+
+        map2.died.onClick.Invoke();
+        Assert.Equal(2, SceneManager.requested);
+        map2.SwitchLevel.onClick.Invoke();
+        Assert.Equal(0, SceneManager.requested);
+        map2.reset.onClick.Invoke();
         Assert.Equal(2, SceneManager.requested);
     }
 }

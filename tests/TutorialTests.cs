@@ -1,0 +1,66 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+public class TutorialTests : SceneTest
+{
+    readonly TutorialManager tutorial;
+
+    public TutorialTests()
+    {
+        tutorial = Make<TutorialManager>("Tutorial");
+        tutorial.introtext = Make<Text>("Intro");
+        tutorial.playertransform = new GameObject("Player").transform;
+        tutorial.speed = 2;
+        tutorial.arm = tutorial.playertransform;
+        tutorial.bullet = Engine.Prefab(new GameObject("Bullet")).AddComponent<Rigidbody>();
+        tutorial.continuebutton = Make<Button>("Continue");
+        tutorial.shoot = Make<Button>("Shoot");
+        tutorial.monsterexample = new GameObject("Monster");
+        tutorial.monsterexample.SetActive(false);
+        tutorial.timertext = Make<Text>("Timer");
+        Engine.Step(0.5f);
+    }
+
+    /// <summary>
+    /// A continue click and a frame: the next page shows a text of its own.
+    /// </summary>
+    void Page()
+    {
+        string text = tutorial.introtext.text;
+        tutorial.continuebutton.onClick.Invoke();
+        Engine.Step(0.5f);
+        Assert.NotEqual(text, tutorial.introtext.text);
+    }
+
+    [Fact]
+    public void EachClickShowsTheNextPageAndItsControlsThenMapOne()
+    {
+        Assert.False(tutorial.shoot.gameObject.activeSelf || tutorial.timertext.gameObject.activeSelf);
+
+        Input.acceleration = new Vector3(0.5f, 0, -1);
+        Page();
+        Assert.True(tutorial.playertransform.position == new Vector3(1, 0, 0));
+        Assert.True(tutorial.playertransform.right == new Vector3(1, 0, 0));
+        Page();
+        Assert.True(tutorial.playertransform.position == new Vector3(1, 0, 0));
+        Assert.True(tutorial.playertransform.right == Turned(5));
+
+        Input.acceleration = new Vector3(0, 0, 0);
+        Page();
+        Assert.True(tutorial.shoot.gameObject.activeSelf);
+        tutorial.shoot.onClick.Invoke();
+        Assert.NotNull(GameObject.Find("Bullet(Clone)"));
+        Page();
+        Assert.True(tutorial.monsterexample.activeSelf);
+        Assert.False(tutorial.timertext.gameObject.activeSelf);
+        Page();
+        Assert.True(tutorial.timertext.gameObject.activeSelf);
+        Page();
+        Assert.Null(SceneManager.requested);
+        tutorial.continuebutton.onClick.Invoke();
+        Engine.Step(0.5f);
+        Assert.Equal(1, SceneManager.requested);
+    }
+}
