@@ -5,10 +5,14 @@ using Xunit;
 
 public class EnemyTests : SceneTest
 {
+    static GameObject Tagged(string tag) => new GameObject(tag) { tag = tag };
+
+    static int Enemies() => Engine.scene.Count(o => o.tag == "Enemy");
+
     [Fact]
     public void AnEnemyMovesTowardThePlayerAndTurnsItsLocalXToIt()
     {
-        new GameObject("Player").transform.position = new Vector3(0, 0, 10);
+        Tagged("Player").transform.position = new Vector3(0, 0, 10);
         var enemy = Make<EnemyMovement>("Enemy");
         enemy.speed = 2;
         Engine.Step(0.5f);
@@ -19,19 +23,15 @@ public class EnemyTests : SceneTest
     [Fact]
     public void OnlyABulletContactRemovesTheEnemyAndTheBullet()
     {
-        var enemy = Make<EnemyDestroy>("Enemy");
-        enemy.gameObject.AddComponent<Collider>();
-        var player = new GameObject("Player") { tag = "Player" };
-        player.AddComponent<Collider>();
+        var enemy = Make<EnemyDestroy>("Enemy").gameObject;
+        enemy.AddComponent<Collider>();
+        Tagged("Player").AddComponent<Collider>();
         Engine.Step(0.1f);
-        Assert.Contains(enemy.gameObject, Engine.scene);
-        Assert.Contains(player, Engine.scene);
+        Assert.Equal(2, Engine.scene.Count);
 
-        var bullet = new GameObject("Bullet") { tag = "Bullet" };
-        bullet.AddComponent<Collider>();
+        Tagged("Bullet").AddComponent<Collider>();
         Engine.Step(0.1f);
-        Assert.DoesNotContain(enemy.gameObject, Engine.scene);
-        Assert.DoesNotContain(bullet, Engine.scene);
+        Assert.Equal("Player", Assert.Single(Engine.scene).name);
     }
 
     [Fact]
@@ -39,18 +39,17 @@ public class EnemyTests : SceneTest
     {
         var spawner = Make<SpawnEnemy1>("Spawner");
         spawner.Leveltext = Make<Text>("Level");
-        var enemy = Engine.Prefab(new GameObject("Enemy") { tag = "Enemy" });
-        spawner.enemy1 = spawner.enemy2 = spawner.enemy3 = spawner.enemy4 = spawner.enemy5 = enemy;
-        spawner.enemy6 = spawner.enemy7 = spawner.enemy8 = spawner.enemy9 = enemy;
-        int Enemies() => Engine.scene.Count(o => o.tag == "Enemy");
+        var enemy = Engine.Prefab(Tagged("Enemy"));
+        (spawner.enemy1, spawner.enemy2, spawner.enemy3, spawner.enemy4, spawner.enemy5) = (enemy, enemy, enemy, enemy, enemy);
+        (spawner.enemy6, spawner.enemy7, spawner.enemy8, spawner.enemy9) = (enemy, enemy, enemy, enemy);
 
         Engine.Step(14);
         Assert.Equal(0, Enemies());
         Engine.Step(1);
         Assert.Equal(10, Enemies());
         Engine.Step(9);
-        Assert.Equal("Level : 1", spawner.Leveltext.text);
         Assert.Equal(10, Enemies());
+        Assert.Equal("Level : 1", spawner.Leveltext.text);
         Engine.Step(1);
         Assert.Equal(20, Enemies());
 
@@ -61,8 +60,6 @@ public class EnemyTests : SceneTest
             Engine.Step(0.1f);
             return Enemies() - before;
         }
-        Assert.Equal(14, Wave(5));
-        Assert.Equal(20, Wave(8));
-        Assert.Equal(58, Wave(10));
+        Assert.Equal(new[] { 14, 20, 58 }, new[] { 5, 8, 10 }.Select(Wave));
     }
 }

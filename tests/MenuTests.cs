@@ -1,5 +1,5 @@
+using System.Linq;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -9,26 +9,15 @@ public class MenuTests : SceneTest
     public void StartShowsTheMapsAndEachButtonAsksForItsScene()
     {
         var menu = Make<StartGame>("Menu");
-        menu.StartButton = Make<Button>("Start");
-        menu.Map1Button = Make<Button>("Map 1");
-        menu.Map2Button = Make<Button>("Map 2");
-        menu.Tutorial = Make<Button>("Tutorial");
+        (menu.StartButton, menu.Map1Button, menu.Map2Button, menu.Tutorial) = (Make<Button>("Start"), Make<Button>("Map 1"), Make<Button>("Map 2"), Make<Button>("Tutorial"));
         menu.anim = menu.gameObject.AddComponent<Animator>();
-
         Engine.Step(0.02f);
-        Assert.False(menu.Map1Button.gameObject.activeSelf || menu.Map2Button.gameObject.activeSelf || menu.Tutorial.gameObject.activeSelf);
+        Assert.Equal(new[] { false, false, false }, Shown(menu.Map1Button, menu.Map2Button, menu.Tutorial));
 
         menu.StartButton.onClick.Invoke();
         Assert.Equal("MoveStartCamera", menu.anim.state);
-        Assert.True(menu.Map1Button.gameObject.activeSelf && menu.Map2Button.gameObject.activeSelf && menu.Tutorial.gameObject.activeSelf);
-        Assert.False(menu.StartButton.gameObject.activeSelf);
-
-        menu.Map1Button.onClick.Invoke();
-        Assert.Equal(1, SceneManager.requested);
-        menu.Map2Button.onClick.Invoke();
-        Assert.Equal(2, SceneManager.requested);
-        menu.Tutorial.onClick.Invoke();
-        Assert.Equal(3, SceneManager.requested);
+        Assert.Equal(new[] { true, true, true, false }, Shown(menu.Map1Button, menu.Map2Button, menu.Tutorial, menu.StartButton));
+        Assert.Equal(new object[] { 1, 2, 3 }, new[] { menu.Map1Button, menu.Map2Button, menu.Tutorial }.Select(Click));
     }
 
     [Fact]
@@ -39,19 +28,19 @@ public class MenuTests : SceneTest
         var map2 = Make<ResetMap2>("Reset");
         (map2.died, map2.reset, map2.SwitchLevel) = (Make<Button>("Died"), Make<Button>("Reset"), Make<Button>("Switch"));
         Engine.Step(0.02f);
+        Assert.Equal(new object[] { "MainScene", "MainScene", 0, 2, 2, 0 },
+            new[] { map1.died, map1.reset, map1.SwitchLevel, map2.died, map2.reset, map2.SwitchLevel }.Select(Click));
+    }
 
-        map1.died.onClick.Invoke();
-        Assert.Equal("MainScene", SceneManager.requested);
-        map1.SwitchLevel.onClick.Invoke();
-        Assert.Equal(0, SceneManager.requested);
-        map1.reset.onClick.Invoke();
-        Assert.Equal("MainScene", SceneManager.requested);
+    [Fact]
+    public void TheCubeSpinsAboutUpAndTheToggleReversesIt()
+    {
+        var cube = Make<SpinningCube>("Cube");
+        Engine.Step(0.5f);
+        Assert.True(cube.transform.right == Turned(10));
 
-        map2.died.onClick.Invoke();
-        Assert.Equal(2, SceneManager.requested);
-        map2.SwitchLevel.onClick.Invoke();
-        Assert.Equal(0, SceneManager.requested);
-        map2.reset.onClick.Invoke();
-        Assert.Equal(2, SceneManager.requested);
+        cube.ToggleRotationDirection();
+        Engine.Step(1);
+        Assert.True(cube.transform.right == Turned(-10));
     }
 }

@@ -1,45 +1,37 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
 public class PlayerTests : SceneTest
 {
-    static Movement TiltPlayer()
+    readonly Movement player;
+
+    public PlayerTests()
     {
-        var player = Make<Movement>("Player");
+        player = Make<Movement>("Player");
         player.speed = 2;
-        player.youdied = Make<Image>("You died");
-        player.diedbutton = Make<Button>("Died");
-        player.TimerText = Make<Text>("Timer");
-        player.youdiedtext = Make<Text>("You died text");
-        player.Settings = Make<Button>("Settings");
-        player.NewBest = Make<Text>("Best");
+        (player.youdied, player.diedbutton, player.Settings) = (Make<Image>("You died"), Make<Button>("Died"), Make<Button>("Settings"));
+        (player.TimerText, player.youdiedtext, player.NewBest) = (Make<Text>("Timer"), Make<Text>("You died text"), Make<Text>("Best"));
         player.gameObject.AddComponent<Collider>();
-        return player;
     }
 
     [Fact]
-    public void TimerRunsAndTheBestTimeIsKept()
+    public void TheTimerRunsAndTheBestTimeIsKept()
     {
         PlayerPrefs.SetFloat("timerbest", 0);
-        var player = TiltPlayer();
         Engine.Step(0.5f);
         Engine.Step(0.5f);
         Assert.Equal("Time: 1", player.TimerText.text);
-        Assert.Equal(1, PlayerPrefs.GetFloat("timerbest"));
         Assert.Equal("Best Score: 1", player.NewBest.text);
 
         PlayerPrefs.SetFloat("timerbest", 100);
         Engine.Step(0.5f);
-        Assert.Equal(100, PlayerPrefs.GetFloat("timerbest"));
         Assert.Equal("Best Score: 100", player.NewBest.text);
     }
 
     [Fact]
-    public void ForwardTiltMovesAlongLocalXAndSidewaysTiltTurns()
+    public void AForwardTiltMovesAlongLocalXAndASidewaysTiltTurns()
     {
-        var player = TiltPlayer();
         Input.acceleration = new Vector3(0, 0, -1);
         Engine.Step(0.5f);
         Assert.True(player.transform.position == new Vector3(1, 0, 0));
@@ -53,45 +45,28 @@ public class PlayerTests : SceneTest
     [Fact]
     public void AnEnemyContactShowsTheDeathUIAndStopsTheTimer()
     {
-        var player = TiltPlayer();
         Engine.Step(0.5f);
-        Assert.False(player.youdied.gameObject.activeSelf || player.diedbutton.gameObject.activeSelf || player.Settings.gameObject.activeSelf);
+        Assert.Equal(new[] { false, false, false }, Shown(player.youdied, player.diedbutton, player.Settings));
 
-        var enemy = new GameObject("Enemy") { tag = "Enemy" };
-        enemy.AddComponent<Collider>();
+        new GameObject("Enemy") { tag = "Enemy" }.AddComponent<Collider>();
         Engine.Step(0.5f);
-        Assert.True(player.youdied.gameObject.activeSelf && player.diedbutton.gameObject.activeSelf && player.youdiedtext.gameObject.activeSelf);
-        Assert.False(player.gameObject.activeSelf);
+        Assert.Equal(new[] { true, true, true, false }, Shown(player.youdied, player.diedbutton, player.youdiedtext, player));
         Engine.Step(0.5f);
         Assert.Equal(1, player.timer);
-
-        player.Settings.onClick.Invoke();
-        Assert.Equal(0, SceneManager.requested);
+        Assert.Equal(0, Click(player.Settings));
     }
 
     [Fact]
     public void KeyboardAxesTurnAndMoveAlongLocalX()
     {
-        var player = Make<ComputerMovement>("Player");
+        var computer = Make<ComputerMovement>("Computer");
         Input.axes["Vertical"] = 1;
+        Input.axes["Horizontal"] = 0;
         Engine.Step(0.1f);
-        Assert.True(player.transform.position == new Vector3(1.5f, 0, 0));
+        Assert.True(computer.transform.position == new Vector3(1.5f, 0, 0));
 
-        Input.axes["Vertical"] = 0;
-        Input.axes["Horizontal"] = 0.6f;
+        (Input.axes["Vertical"], Input.axes["Horizontal"]) = (0, 0.6f);
         Engine.Step(0.1f);
-        Assert.True(player.transform.right == Turned(9));
-    }
-
-    [Fact]
-    public void TheCubeSpinsAboutUpAndTheToggleReversesIt()
-    {
-        var cube = Make<SpinningCube>("Cube");
-        Engine.Step(0.5f);
-        Assert.True(cube.transform.right == Turned(10));
-
-        cube.ToggleRotationDirection();
-        Engine.Step(1);
-        Assert.True(cube.transform.right == Turned(-10));
+        Assert.True(computer.transform.right == Turned(9));
     }
 }

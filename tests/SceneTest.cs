@@ -1,12 +1,15 @@
 using System;
+using System.Linq;
 using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
-// The scene, the saved settings and the device are shared by every script, so tests run one at a time.
+// The scene, the saved settings and the device are shared, so tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test starts in an empty scene and builds its objects as a scene would hold them.
+/// Each test starts in an empty scene, with the phone held flat.
 /// </summary>
 public abstract class SceneTest
 {
@@ -14,10 +17,20 @@ public abstract class SceneTest
     {
         Engine.NewScene();
         Input.acceleration = new Vector3(0, 0, 0);
-        Input.axes.Clear();
     }
 
     protected static T Make<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
+
+    protected static bool[] Shown(params Component[] parts) => parts.Select(p => p.gameObject.activeSelf).ToArray();
+
+    /// <summary>
+    /// Clicks the button and returns the scene then asked for.
+    /// </summary>
+    protected static object Click(Button button)
+    {
+        button.onClick.Invoke();
+        return SceneManager.requested;
+    }
 
     /// <summary>
     /// Local x after a turn by the given degrees about up.

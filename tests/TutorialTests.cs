@@ -10,16 +10,13 @@ public class TutorialTests : SceneTest
     public TutorialTests()
     {
         tutorial = Make<TutorialManager>("Tutorial");
-        tutorial.introtext = Make<Text>("Intro");
-        tutorial.playertransform = new GameObject("Player").transform;
+        (tutorial.introtext, tutorial.timertext) = (Make<Text>("Intro"), Make<Text>("Timer"));
+        (tutorial.continuebutton, tutorial.shoot) = (Make<Button>("Continue"), Make<Button>("Shoot"));
+        tutorial.playertransform = tutorial.arm = new GameObject("Player").transform;
         tutorial.speed = 2;
-        tutorial.arm = tutorial.playertransform;
         tutorial.bullet = Engine.Prefab(new GameObject("Bullet")).AddComponent<Rigidbody>();
-        tutorial.continuebutton = Make<Button>("Continue");
-        tutorial.shoot = Make<Button>("Shoot");
         tutorial.monsterexample = new GameObject("Monster");
         tutorial.monsterexample.SetActive(false);
-        tutorial.timertext = Make<Text>("Timer");
         Engine.Step(0.5f);
     }
 
@@ -37,8 +34,7 @@ public class TutorialTests : SceneTest
     [Fact]
     public void EachClickShowsTheNextPageAndItsControlsThenMapOne()
     {
-        Assert.False(tutorial.shoot.gameObject.activeSelf || tutorial.timertext.gameObject.activeSelf);
-
+        Assert.Equal(new[] { false, false }, Shown(tutorial.shoot, tutorial.timertext));
         Input.acceleration = new Vector3(0.5f, 0, -1);
         Page();
         Assert.True(tutorial.playertransform.position == new Vector3(1, 0, 0));

@@ -3,6 +3,7 @@ using System;
 
 namespace UnityEngine
 {
+#pragma warning disable CS0660, CS0661 // == is Unity's nearness, not an equality for hashing
     public struct Vector3
     {
         public float x, y, z;
@@ -25,8 +26,6 @@ namespace UnityEngine
         /// </summary>
         public static bool operator ==(Vector3 a, Vector3 b) => Length(a + b * -1) < 1e-5f;
         public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
-        public override bool Equals(object other) => other is Vector3 v && this == v;
-        public override int GetHashCode() => (x, y, z).GetHashCode();
 
         /// <summary>
         /// Moves current toward target by at most maxDistanceDelta, without overshooting.

@@ -9,14 +9,12 @@ namespace UnityEngine
         public string name;
 
         /// <summary>
-        /// Clones the object, or the object of a component, into the scene and returns the clone
-        /// (or the clone's component).
+        /// Clones the object, or a component's object, into the scene; returns the clone or its component.
         /// </summary>
         public static T Instantiate<T>(T original) where T : Object
         {
             GameObject source = Owner(original);
             var clone = new GameObject(source.name + "(Clone)") { tag = source.tag };
-            clone.SetActive(source.activeSelf);
             clone.components.Clear();
             foreach (Component component in source.components)
             {

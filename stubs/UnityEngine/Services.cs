@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: time, the device's input, saved settings, chance, the log, bodies,
-// colliders, animators and scene loading. Nothing is simulated or drawn; each records what it is given.
+// Stand-in for the Unity engine: time, input, settings, chance, the log, bodies, colliders, animators and
+// scene loading. Nothing is simulated or drawn: each records what it is given.
 using System;
 using System.Collections.Generic;
 
