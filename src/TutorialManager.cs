@@ -74,8 +74,8 @@ public class TutorialManager : MonoBehaviour
         if (pagenumber == 1)
         {
             introtext.text = "To move tilt your phone forward, or backward";
-            // Flags stay set after their page except move, which page 2 clears; later pages keep
-            // the earlier controls on.
+            // Flags stay set after their page except move, which page 2 clears, and turn, which
+            // page 4 clears; later pages keep the earlier controls on.
             activatemovesensor= true;
         }
         if (pagenumber == 2)
@@ -95,9 +95,10 @@ public class TutorialManager : MonoBehaviour
         {
             monsterexample.gameObject.SetActive(true);
             introtext.text = "This is a Monster! It will try to attack you. To destroy it, shoot one bullet at it";
-            // From page 4 both tilt controls run together here, along with turning from page 2, so
-            // turning is applied twice per frame.
+            // From page 4 both tilt controls run together here, in place of turning from page 2, so
+            // turning is applied once per frame, as in the game.
             activatemotionsensor = true;
+            activatesidesensor = false;
         }
         
          if (pagenumber == 5)

@@ -59,4 +59,16 @@ public class TutorialTests : SceneTest
         Engine.Step(0.5f);
         Assert.Equal(1, SceneManager.requested);
     }
+
+    [Fact]
+    public void FromPageFourATiltTurnsOnceAsInTheGame()
+    {
+        for (int page = 0; page < 4; page++)
+        {
+            Page();
+        }
+        Input.acceleration = new Vector3(0.5f, 0, 0);
+        Engine.Step(0.5f);
+        Assert.True(tutorial.playertransform.right == Turned(5));
+    }
 }
