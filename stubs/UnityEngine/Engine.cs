@@ -68,18 +68,21 @@ namespace UnityEngine
                     Collider a = colliders[i], b = colliders[j];
                     Vector3 p = a.transform.position, q = b.transform.position;
                     float dx = p.x - q.x, dy = p.y - q.y, dz = p.z - q.z, reach = a.radius + b.radius;
-                    if (dx * dx + dy * dy + dz * dz > reach * reach || !now.Add((a, b)) || touching.Contains((a, b))
-                        || !Live(a.gameObject) || !Live(b.gameObject))
+                    if (dx * dx + dy * dy + dz * dz > reach * reach)
                     {
                         continue;
                     }
-                    foreach (MonoBehaviour script in a.gameObject.components.OfType<MonoBehaviour>().ToList())
+                    now.Add((a, b));
+                    if (touching.Contains((a, b)) || !Live(a.gameObject) || !Live(b.gameObject))
                     {
-                        Call(script, "OnTriggerEnter", b);
+                        continue;
                     }
-                    foreach (MonoBehaviour script in b.gameObject.components.OfType<MonoBehaviour>().ToList())
+                    foreach (var (self, other) in new[] { (a, b), (b, a) })
                     {
-                        Call(script, "OnTriggerEnter", a);
+                        foreach (MonoBehaviour script in self.gameObject.components.OfType<MonoBehaviour>().ToList())
+                        {
+                            Call(script, "OnTriggerEnter", other);
+                        }
                     }
                 }
             }

@@ -33,9 +33,12 @@ namespace UnityEngine
             return clone;
         }
 
+        /// <summary>
+        /// A destroyed object leaves the scene.
+        /// </summary>
         public static void Destroy(Object obj)
         {
-            Engine.scene.Remove(Owner(obj));
+            Engine.scene.Remove(obj as GameObject);
         }
 
         static GameObject Owner(Object obj) => obj as GameObject ?? ((Component)obj).gameObject;
