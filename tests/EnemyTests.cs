@@ -5,8 +5,6 @@ using Xunit;
 
 public class EnemyTests : SceneTest
 {
-    static GameObject Tagged(string tag) => new GameObject(tag) { tag = tag };
-
     static int Enemies() => Engine.scene.Count(o => o.tag == "Enemy");
 
     [Fact]

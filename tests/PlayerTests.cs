@@ -48,7 +48,7 @@ public class PlayerTests : SceneTest
         Engine.Step(0.5f);
         Assert.Equal(new[] { false, false, false }, Shown(player.youdied, player.diedbutton, player.Settings));
 
-        new GameObject("Enemy") { tag = "Enemy" }.AddComponent<Collider>();
+        Tagged("Enemy").AddComponent<Collider>();
         Engine.Step(0.5f);
         Assert.Equal(new[] { true, true, true, false }, Shown(player.youdied, player.diedbutton, player.youdiedtext, player));
         Engine.Step(0.5f);

@@ -21,6 +21,8 @@ public abstract class SceneTest
 
     protected static T Make<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
 
+    protected static GameObject Tagged(string tag) => new GameObject(tag) { tag = tag };
+
     protected static bool[] Shown(params Component[] parts) => parts.Select(p => p.gameObject.activeSelf).ToArray();
 
     /// <summary>

@@ -31,7 +31,7 @@ public class ShootingTests : SceneTest
         Assert.True(bullet.transform.position == Turned(90) * 2);
 
         player.transform.Rotate(0, 90, 0);
-        new GameObject("Enemy") { tag = "Enemy" }.AddComponent<Collider>().transform.position = Turned(90) * 4;
+        Tagged("Enemy").AddComponent<Collider>().transform.position = Turned(90) * 4;
         Engine.Step(0.1f);
         Assert.True(bullet.transform.position == Turned(90) * 4);
 
