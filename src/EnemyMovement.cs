@@ -15,10 +15,15 @@ public class EnemyMovement : MonoBehaviour
     }
     void Update()
     {
-        // The player is looked up by name every frame; if no "Player" object exists, this throws.
-        player = GameObject.Find("Player").transform;
+        // The player is looked up by name every frame; once no active "Player" object exists, enemies stand still.
+        GameObject found = GameObject.Find("Player");
+        if (found == null)
+        {
+            return;
+        }
+        player = found.transform;
        
-            transform.position = Vector3.MoveTowards(transform.position, GameObject.Find("Player").transform.position, speed * Time.deltaTime);
+            transform.position = Vector3.MoveTowards(transform.position, player.position, speed * Time.deltaTime);
             transform.LookAt(player);
             // The -90 turn lines the model's local x axis up with the player, matching the
             // x-forward movement used elsewhere.

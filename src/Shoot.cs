@@ -6,8 +6,12 @@ public class Shoot : MonoBehaviour
     void Start()
     {
         // Each projectile copies the player's facing once at spawn and keeps it, so later turns
-        // don't bend its path.
-        transform.rotation = GameObject.Find("Player").transform.rotation;
+        // don't bend its path. A shot after the player is gone keeps its own facing.
+        GameObject player = GameObject.Find("Player");
+        if (player != null)
+        {
+            transform.rotation = player.transform.rotation;
+        }
     }
 
     void OnTriggerEnter(Collider col)
