@@ -28,7 +28,7 @@ public class TutorialManager : MonoBehaviour
     void Start()
     {
         Button onclick = continuebutton.GetComponent<Button>();
-        onclick.onClick.AddListener(continueclicked1);
+        onclick.onClick.AddListener(ContinueClicked);
 
         Button onclick2 = shoot.GetComponent<Button>();
         onclick2.onClick.AddListener(ShootClicked);
@@ -40,7 +40,7 @@ public class TutorialManager : MonoBehaviour
     /// <summary>
     /// Only increments; pages never go back.
     /// </summary>
-    void continueclicked1()
+    void ContinueClicked()
     
     {
         pagenumber++;
