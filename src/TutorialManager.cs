@@ -53,7 +53,7 @@ public class TutorialManager : MonoBehaviour
         Rigidbody bulletclone;
 
 
-        bulletclone = Instantiate(bullet, arm.transform.position, Quaternion.identity);
+        bulletclone = Instantiate(bullet, arm.position, Quaternion.identity);
          
          bulletclone.AddForce(Vector3.up*100);
          
@@ -93,7 +93,7 @@ public class TutorialManager : MonoBehaviour
         }
          if (pagenumber == 4)
         {
-            monsterexample.gameObject.SetActive(true);
+            monsterexample.SetActive(true);
             introtext.text = "This is a Monster! It will try to attack you. To destroy it, shoot one bullet at it";
             // From page 4 both tilt controls run together here, in place of turning from page 2, so
             // turning is applied once per frame, as in the game.
@@ -130,13 +130,13 @@ public class TutorialManager : MonoBehaviour
         }
          if (activatesidesensor == true)
         {
-            playertransform.transform.Rotate(0, Input.acceleration.x*10, 0); 
+            playertransform.Rotate(0, Input.acceleration.x*10, 0); 
         }
         if (activatemotionsensor == true)
         {
             
             playertransform.Translate(-Input.acceleration.z * speed * Time.deltaTime, 0, 0); //PLAYER
-            playertransform.transform.Rotate(0, Input.acceleration.x*10, 0); //PLAYER
+            playertransform.Rotate(0, Input.acceleration.x*10, 0); //PLAYER
         }
         
 
