@@ -26,7 +26,6 @@ public class Movement : MonoBehaviour
 
         youdied.gameObject.SetActive(false);
         diedbutton.gameObject.SetActive(false);
-        diedbutton.gameObject.SetActive(false);
         Settings.gameObject.SetActive(false);
 
         Button onclick = Settings.GetComponent<Button>();
@@ -73,10 +72,8 @@ public class Movement : MonoBehaviour
 
         timer += Time.deltaTime;
         TimerText.text = "Time: " + timer.ToString();
-        float tempTimer= timer;
-        // The stored best replaces the running value at once; on first run with no key saved,
-        // GetFloat returns 0, so any time counts as a new best.
-        tempTimer = PlayerPrefs.GetFloat("timerbest");
+        // On first run with no key saved, GetFloat returns 0, so any time counts as a new best.
+        float tempTimer = PlayerPrefs.GetFloat("timerbest");
     
         // Ties also write, so the stored best is rewritten every frame while the current run is
         // the record.
